@@ -4,6 +4,14 @@ using System.Collections;
 [System.Serializable]
 public partial class BallPathTracer : MonoBehaviour
 {
+    public Rigidbody ballPrefab;
+    public Material lineMaterial;
+    public int maxPoints;
+    public bool continuousUpdate;
+    public float force;
+    private Vector3[] pathPoints;
+    private VectorLine pathLine;
+    private int pathIndex;
     public BallPathTracer()
     {
         maxPoints = 500;

@@ -1,0 +1,10 @@
+// The start: plays Unity's part.
+using UnityEngine;
+
+GameObject scene = new GameObject();
+BallPathTracer tracer = scene.AddComponent<BallPathTracer>();
+tracer.ballPrefab = new Rigidbody();
+tracer.continuousUpdate = !args.Contains("manual");
+scene.AddComponent<JSUseExample>();
+while (Console.ReadLine() is string line)
+    Component.PlaySecond(line);
