@@ -6,5 +6,6 @@ BallPathTracer tracer = scene.AddComponent<BallPathTracer>();
 tracer.ballPrefab = new Rigidbody();
 tracer.continuousUpdate = !args.Contains("manual");
 scene.AddComponent<JSUseExample>();
+scene.AddComponent<PlayService>().signInRefused = args.Contains("offline");
 while (Console.ReadLine() is string line)
     Component.PlaySecond(line);
