@@ -23,7 +23,7 @@ public partial class BallPathTracer : MonoBehaviour
         // The array size is fixed here, so changing maxPoints after Start has no effect on
         // capacity.
         pathPoints = new Vector3[maxPoints];
-        pathLine = new VectorLine("Path", pathPoints, lineMaterial, 12f, LineType.Discrete);
+        pathLine = new VectorLine("Path", pathPoints, lineMaterial, 12f, LineType.Continuous);
         // Very rudimentary demonstration of drawing path of a shot
         Rigidbody shotInstance = (Rigidbody)Instantiate(ballPrefab, new Vector3(-2.25f, -4.4f, -1.9f), Quaternion.Euler(300f, 70f, 310f));
         shotInstance.useGravity = true;
@@ -58,8 +58,8 @@ public partial class BallPathTracer : MonoBehaviour
         // One point gives no segment to draw.
         if (pathIndex < 2)
             return;
-        // A discrete line joins points in pairs, so only indices 0..pathIndex-1 are drawn; stale
-        // zero entries past that would add stray segments.
+        // A continuous line joins each point to the next, so only indices 0..pathIndex-1 are drawn;
+        // stale zero entries past that would add stray segments.
         pathLine.maxDrawIndex = pathIndex - 1;
         pathLine.Draw();
         pathLine.SetTextureScale(1f);

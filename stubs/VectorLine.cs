@@ -2,10 +2,10 @@
 using UnityEngine;
 #pragma warning disable CS9113
 
-public enum LineType { Discrete }
+public enum LineType { Continuous }
 public class VectorLine(string name, Vector3[] points, Material material, float width, LineType lineType)
 {
     public int maxDrawIndex;
-    public void Draw() => Debug.Log($"{name}: {(maxDrawIndex + 1) / 2} segments to {points[2 * ((maxDrawIndex + 1) / 2) - 1]:F2}");
+    public void Draw() => Debug.Log($"{name}: {maxDrawIndex} segments to {points[maxDrawIndex]:F2}");
     public void SetTextureScale(float scale) { }
 }
